@@ -1,0 +1,7 @@
+namespace AxInterop.MCI
+{
+  /// <summary>
+  /// Handler signature; the multicaster passes its parent as sender.
+  /// </summary>
+  public delegate void DmciEvents_BackClickEventHandler(object sender, DmciEvents_BackClickEvent e);
+}

@@ -1,0 +1,15 @@
+namespace AxInterop.MCI
+{
+  /// <summary>
+  /// Carries the control's error code; a handler's change to it is returned.
+  /// </summary>
+  public class DmciEvents_NextCompletedEvent
+  {
+    public int errorcode;
+
+    public DmciEvents_NextCompletedEvent(int errorcode)
+    {
+      this.errorcode = errorcode;
+    }
+  }
+}

@@ -1,0 +1,15 @@
+namespace AxInterop.MCI
+{
+  /// <summary>
+  /// Handlers set cancel here; the new value goes back through the ref parameter.
+  /// </summary>
+  public class DmciEvents_StepClickEvent
+  {
+    public short cancel;
+
+    public DmciEvents_StepClickEvent(short cancel)
+    {
+      this.cancel = cancel;
+    }
+  }
+}

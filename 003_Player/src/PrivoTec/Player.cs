@@ -1,0 +1,334 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.IO;
+
+namespace PrivoTec
+{
+	/// <summary>
+	/// The state values are fields written directly by callers, apart from the numbered setter
+	/// SetIndexed. The stream fields are static, so every instance shares one pair of output files.
+	/// </summary>
+	public class ShipState
+	{
+
+		private static BinaryWriter			Writer1;
+		private static BinaryWriter			Writer2;
+		private static BinaryReader			Reader1;
+		private static BinaryReader			Reader2;
+		private static System.IO.FileStream	StateFile1;
+		private static System.IO.FileStream	StateFile2;
+
+
+
+		public System.DateTime	Datetime;								   
+		public System.Int32		SVDR;
+		public System.Single	Lattitude;
+		public System.Single	Lognitude;
+		public System.Single	Speed;
+		public System.Single	Heading;
+		public System.Single	Depth;
+		public System.Single	RudderOrder;
+		public System.Single	RudderResponce;
+		public System.Single	EngineOrder;
+		public System.Single	EngineResponce;
+		public System.Single	WindSpeed;
+		public System.Single	WindDirection;
+		public System.Single	PropelerOrder;
+		public System.Single	PropelerPitch;
+		public AlarmGroup		IMOAlarms;
+		public AlarmGroup		HullOpenings;
+		public AlarmGroup		FireDoors;
+
+		public int			SaveMode;
+		public string		ShortFileName;
+
+
+
+		/// <summary>
+		/// Both files get the same name and differ only by directory. The paths are joined without
+		/// a separator, so each must already end in one. FileMode.Create overwrites an existing
+		/// file of that name, and any open failure propagates as an exception.
+		/// </summary>
+		public int CreateFiles(string Path1, string Path2)
+		{
+			string FixedPrefix;
+			string DateTimeStr;
+			string Suffix;
+		    
+			FixedPrefix="V";
+			Suffix=".dat";
+
+			DateTimeStr=Utilities.CreateDateTimeName();
+
+			string Name1 = Path1+FixedPrefix+DateTimeStr+Suffix;
+			string Name2 = Path2+FixedPrefix+DateTimeStr+Suffix;
+
+			ShortFileName=FixedPrefix+DateTimeStr+Suffix;
+
+        
+			StateFile1=new System.IO.FileStream(Name1, System.IO.FileMode.Create);
+			Writer1=new BinaryWriter(StateFile1);
+
+			// The second file is created only when SaveMode is 0. For any other mode, Writer2
+			// keeps whatever it held before.
+			if(SaveMode==0)
+			{
+				StateFile2=new System.IO.FileStream(Name2, System.IO.FileMode.Create);
+				Writer2=new BinaryWriter(StateFile2);
+			}
+
+			return 0;
+		}
+
+		/// <summary>
+		/// VarNo 1 to 13 maps to the float fields in declared order, from Lattitude to
+		/// PropelerPitch. Any other number changes nothing and returns -1.
+		/// </summary>
+		public int SetIndexed(float newVal, int VarNo)
+		{
+			switch(VarNo)
+			{
+				case 1:
+							Lattitude=newVal;
+							break;
+				case 2:
+							Lognitude=newVal;
+							break;
+				case 3:
+							Speed=newVal;
+							break;
+				case 4:
+							Heading=newVal;
+							break;
+				case 5:
+							Depth=newVal;
+							break;
+				case 6:
+							RudderOrder=newVal;
+							break;
+				case 7:
+							RudderResponce=newVal;
+							break;
+				case 8:
+							EngineOrder=newVal;
+							break;
+				case 9:
+							EngineResponce=newVal;
+							break;
+				case 10:
+							WindSpeed=newVal;							   
+							break;
+				case 11:
+							WindDirection=newVal;
+							break;
+				case 12:
+							PropelerOrder=newVal;
+							break;
+				case 13:
+							PropelerPitch=newVal;
+							break;
+				default:
+							return -1;
+			}
+			return 0;
+		}
+	}
+
+
+	public class InputDescriptor
+	{
+		public InputDescriptor()
+		{
+			this.Channel=0;
+		}
+
+		public int Channel;
+
+		public virtual int LoadSetup(Setups.SetupsControl SetupStorage)
+		{
+			return 0;
+		}
+		public virtual int SaveSetup(Setups.SetupsControl SetupStorage)
+		{
+			return 0;
+		}
+		/// <summary>
+		/// Type codes are 0 for the base class, 1 for NMEA, 2 for analog and 3 for digital. This
+		/// hides object.GetType(), so a call through an object reference returns a System.Type
+		/// instead.
+		/// </summary>
+		public virtual int GetType()
+		{
+			return 0;
+		}
+	}
+
+	public class NMEAInputDescriptor:InputDescriptor 
+	{
+		public string	Sentence;
+		public int		Field1;
+		public int		Length1;
+		public int		Field2;
+		public int		Length2;
+		public int		Delim1;
+		public int		Delim2;
+		public float	a;
+		public float	b;
+
+		public override int GetType()
+		{
+			return 1;
+		}
+	}
+
+	public class AnalogInputDescriptor:InputDescriptor
+	{
+		public float a;
+		public float b;
+
+		public override int GetType()
+		{
+			return 2;
+		}
+	}
+
+	public class DigitalInputDescriptor:InputDescriptor 
+	{
+		public bool Invert;
+
+		public override int GetType()
+		{
+			return 3;
+		}
+
+	}
+
+	public class StorageItem
+	{
+		/// <summary>
+		/// This field is static and shared by all items.
+		/// </summary>
+		public static Setups.SetupsControl	SetupStorage;
+		public StorageItem(string Name)
+		{
+			DestinationIndex=0;
+			ACK=false;
+			DisplayName=Name;
+		}
+		public string				DisplayName;
+		public int					Type;
+		public InputDescriptor		pInputDescriptor;
+		public int					OutType;
+		public int					DestinationIndex;
+		public System.DateTime		ActivationTime;
+		public bool					ACK;
+		public string				comment;
+	}
+
+}
+namespace Player
+{
+	public partial class Open : System.Windows.Forms.Form
+	{
+		private System.Windows.Forms.Button Open_button;
+		private System.Windows.Forms.TreeView treeView;
+		private bool	openbuttonbit;
+		private bool	firstscanbit;
+
+		public string Directory;
+		private System.ComponentModel.Container components;
+
+		public Open()
+		{
+			InitializeComponent();
+			InitializeRoutine();
+			}
+
+
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if ( components != null )
+					components.Dispose();
+			}
+			base.Dispose( disposing );
+		}
+
+
+		private void InitializeComponent()
+		{
+			this.treeView = new System.Windows.Forms.TreeView();
+			this.Open_button = new System.Windows.Forms.Button();
+			this.SuspendLayout();
+			// 
+			// treeView
+			// 
+			this.treeView.ImageIndex = -1;
+			this.treeView.Location = new System.Drawing.Point(0, 8);
+			this.treeView.Name = "treeView";
+			this.treeView.SelectedImageIndex = -1;
+			this.treeView.Size = new System.Drawing.Size(290, 300);
+			this.treeView.TabIndex = 0;
+			this.treeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeView_AfterSelect);
+			// 
+			// Open_button
+			// 
+			this.Open_button.Location = new System.Drawing.Point(216, 320);
+			this.Open_button.Name = "Open_button";
+			this.Open_button.TabIndex = 1;
+			this.Open_button.Text = "Open";
+			this.Open_button.Click += new System.EventHandler(this.Open_button_Click);
+			// 
+			// Open
+			// 
+			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.ClientSize = new System.Drawing.Size(292, 349);
+			this.Controls.Add(this.Open_button);
+			this.Controls.Add(this.treeView);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "Open";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Text = "Open";
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.Open_Closing);
+			this.ResumeLayout(false);
+		}
+
+
+		private void InitializeRoutine()
+		{
+			openbuttonbit=false;
+			this.treeView.Nodes.Clear();
+			foreach(string currDrive in System.IO.Directory.GetLogicalDrives())
+			{
+				this.treeView.Nodes.Add(currDrive);
+			}
+			this.firstscanbit=true;
+        
+		}
+
+		private void Open_button_Click(object sender, System.EventArgs e)
+		{	
+			openbuttonbit=true;
+			Close();
+		}
+
+		/// <summary>
+		/// Directory is cleared on every close except through the Open button, so null tells the
+		/// caller the dialog was cancelled.
+		/// </summary>
+		private void Open_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			if(openbuttonbit==false)
+			{
+				Directory=null;
+			}
+		}
+
+	}
+
+}
