@@ -936,8 +936,8 @@ private int DownTimer;
 			s_Res = s_Res + s;
 
 
-			// Rate of Turn ROT
-			i_TestVal = bf2int(  Bits, 42, 8 );
+			// Rate of Turn ROT, a signed field.
+			i_TestVal = bf2int_neg(  Bits, 42, 8 );
 
 			// A field value of 0 takes the negative branch. Negating 0.0 still prints as 0.
 			if( i_TestVal > 0 )
@@ -964,7 +964,7 @@ private int DownTimer;
 			s = System.Convert.ToString( d_Stat );
 			s = s.PadLeft( 6 );
 			// Substring(0, 6) cuts longer numbers to 6 characters, so precision is lost, not
-			// padded. The field is read unsigned, so i_TestVal is never below 0 here.
+			// padded.
 			s = s.Substring(0, 6);
 			s_Res = s_Res + "ROT=" + s;
 
@@ -972,9 +972,8 @@ private int DownTimer;
 			// Speed over Ground SOG
 			i_TestVal = bf2int(  Bits, 50, 10 );
 
-			// This is integer division, so the fraction is dropped before the value becomes a
-			// double. Example: 123 gives 1, not 1.23.
-			d_Stat = i_TestVal / 100;
+			// The field is in tenths of a knot: 123 gives 12.3.
+			d_Stat = i_TestVal / 10.0;
 
 			s = System.Convert.ToString( d_Stat );
 			s = s.PadLeft( 6 );
@@ -1090,7 +1089,8 @@ private int DownTimer;
 			// COG
 			i_TestVal = bf2int(  Bits, 116, 12 );
 
-			d_Stat = i_TestVal / 10;
+			// The field is in tenths of a degree.
+			d_Stat = i_TestVal / 10.0;
 
 
 
