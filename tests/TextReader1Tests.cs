@@ -52,6 +52,7 @@ public class TextReader1Tests
     Assert.Equal("AIS", Reflect.Get<ComboBox>(again, "SelectMode").Text);
     Assert.Equal(42, Reflect.Get<int>(again, "FilePosition"));
     Assert.True(Reflect.Get<Timer>(again, "timer1").Enabled);
+    again.Dispose();
   }
 
   [Fact]
@@ -136,6 +137,7 @@ public class TextReader1Tests
     Assert.Equal(60, Reflect.Get<int>(form, "DownTimer"));
     Reflect.Click(form, "timer1_Tick");
     Assert.Equal("59", Reflect.Get<TextBox>(form, "txtRunningTimer").Text);
+    form.Dispose();
   }
 
   [Fact]

@@ -247,7 +247,7 @@ namespace Player
                 if (streamInUse == 2)
                 {
                     DecompressData(2, CurrentSoundNum);
-                    if (CurrentSoundNum < soundFiles.Length)
+                    if (CurrentSoundNum + 1 < soundFiles.Length)
                         DecompressData(1, CurrentSoundNum + 1);
                     ap_Buffer2 = new Buffer(MemStream2, ap_Device);
                     ap_Buffer2.SetCurrentPosition(playPos);
@@ -343,6 +343,12 @@ namespace Player
             NowPlayingNmea_textBox.Text = "";
             NowPlayingVideo_textBox.Text = "";
             View_menuItem.Enabled = true;
+            if (PicViewer != null)
+            {
+                // The window of the previous play goes; each play has its own.
+                PicViewer.DestroyPlayer(true);
+                PicViewer.Close();
+            }
             PicViewer = new PicPlayer();
 
             ShipStateBit = false;
@@ -401,18 +407,12 @@ namespace Player
             }
 
             //Check if nmeaFiles are found
-            if (CurrentNmeaNum < nmeaFiles.Length)
+            if (CurrentNmeaNum != 0)
             {
-                // Steps back to the last file not later than the sound file, then moves forward
-                // again if that file's number is at or before it. For example, with NMEA numbers
-                // 2000, 2100 and 2200 and sound 2150, the scan stops at index 2, steps back to 1,
-                // and since 2100 <= 2150 the index becomes 2 again.
-                if (CurrentNmeaNum != 0)
+                // Steps back from the first file later than the sound file (or from the end) to
+                // the last one not later than it. For example, with NMEA numbers 2000, 2100 and
+                // 2200 and sound 2150, the scan stops at index 2 and steps back to 1.
                     CurrentNmeaNum = CurrentNmeaNum - 1;
-                file = nmeaFiles[CurrentNmeaNum].Name.Remove(0, 1);
-                index2 = file.IndexOf(".");
-                if (Convert.ToInt64(file.Remove(index2, 4)) <= currentDateNum)
-                    CurrentNmeaNum++;
             }
                 
                 
@@ -757,20 +757,29 @@ namespace Player
         {
             // The ShowBit flags keep a window that is already shown from being shown again.
             if (PicViewer.PicPlayerShowBit != true)
+            {
                 PicViewer.Show();
+                PicViewer.PicPlayerShowBit = true;
+            }
         }
 
         private void OpenDoors_menuItem_Click(object sender, System.EventArgs e)
         {
             if (OpenDoorSignals.OpenDoorShowBit != true)
+            {
                 OpenDoorSignals.Show();
+                OpenDoorSignals.OpenDoorShowBit = true;
+            }
 
         }
 
         private void FireDoors_menuItem_Click(object sender, System.EventArgs e)
         {
             if (FireDoorSignals.FireDoorShowBit != true)
+            {
                 FireDoorSignals.Show();
+                FireDoorSignals.FireDoorShowBit = true;
+            }
         }
 
         /// <summary>
@@ -888,6 +897,7 @@ namespace Player
                 ClosePlayer(1);
                 ClosePlayer(2);
                 OpenCodec();
+                StreamInUse = 1;
                 OpenPlayer(1, currentPos);
 
                 switch (timeDivider)
@@ -917,12 +927,12 @@ namespace Player
         }
 
         /// <summary>
-        /// Halves the sample rate to slow playback, down to 16000. timeDivider doubles to keep time
-        /// scaling consistent with the rate.
+        /// Halves the sample rate to slow playback, down to the base rate 8000. timeDivider doubles
+        /// to keep time scaling consistent with the rate.
         /// </summary>
         private void bMinus_Click(object sender, System.EventArgs e)
         {
-            if ((!scanTimerBusy) && (SampleRate > 16000))
+            if ((!scanTimerBusy) && (SampleRate > 8000))
             {
                 bMinus.Enabled = false;
                 int writePos;
@@ -937,6 +947,7 @@ namespace Player
                 ClosePlayer(1);
                 ClosePlayer(2);
                 OpenCodec();
+                StreamInUse = 1;
                 OpenPlayer(1, currentPos);
 
                 switch (timeDivider)

@@ -109,8 +109,8 @@ namespace Player
 
         private void FireDoor_Load(object sender, System.EventArgs e)
         {
-            // Load runs only on the first Show, so later re-shows of the hidden form do not set
-            // this again.
+            // Load runs only on the first Show; the View menu sets this when it shows the hidden
+            // form again.
             FireDoorShowBit = true;
         }
     }

@@ -134,6 +134,104 @@ namespace PrivoTec
 			}
 			return 0;
 		}
+
+		/// <summary>
+		/// The bytes of one record: Datetime ticks, SVDR, the 13 floats and 3 x 256 signals.
+		/// </summary>
+		public const int RecordSize=8+4+13*4+3*AlarmGroup.Size;
+
+		public ShipState()
+		{
+			IMOAlarms=new AlarmGroup();
+			HullOpenings=new AlarmGroup();
+			FireDoors=new AlarmGroup();
+		}
+
+		public void clearIMOAlarm(int Index)
+		{
+			IMOAlarms.Signal[Index]=false;
+		}
+
+		public void clearHullOpenings(int Index)
+		{
+			HullOpenings.Signal[Index]=false;
+		}
+
+		public void clearFireDoors(int Index)
+		{
+			FireDoors.Signal[Index]=false;
+		}
+
+		/// <summary>
+		/// Appends the state as one record to the files CreateFiles opened: Writer1, and Writer2
+		/// when SaveMode is 0.
+		/// </summary>
+		public int WriteRecord()
+		{
+			WriteRecord(Writer1);
+			if(SaveMode==0)
+				WriteRecord(Writer2);
+			return 0;
+		}
+
+		private void WriteRecord(BinaryWriter Writer)
+		{
+			Writer.Write(Datetime.Ticks);
+			Writer.Write(SVDR);
+			Writer.Write(Lattitude);
+			Writer.Write(Lognitude);
+			Writer.Write(Speed);
+			Writer.Write(Heading);
+			Writer.Write(Depth);
+			Writer.Write(RudderOrder);
+			Writer.Write(RudderResponce);
+			Writer.Write(EngineOrder);
+			Writer.Write(EngineResponce);
+			Writer.Write(WindSpeed);
+			Writer.Write(WindDirection);
+			Writer.Write(PropelerOrder);
+			Writer.Write(PropelerPitch);
+			foreach(AlarmGroup Group in new AlarmGroup[]{IMOAlarms, HullOpenings, FireDoors})
+				foreach(bool Signal in Group.Signal)
+					Writer.Write(Signal);
+			// Each record reaches the file at once, so a player can read it while recording goes on.
+			Writer.Flush();
+		}
+
+		/// <summary>
+		/// Opens a V file for ReadRecord.
+		/// </summary>
+		public int OpenFile(string Name)
+		{
+			StateFile1=new System.IO.FileStream(Name, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
+			Reader1=new BinaryReader(StateFile1);
+			return 0;
+		}
+
+		public void CloseFile()
+		{
+			if(Reader1!=null)
+				Reader1.Close();
+			Reader1=null;
+		}
+
+		/// <summary>
+		/// Reads the next record of the file OpenFile opened into the fields; false when no whole
+		/// record is left.
+		/// </summary>
+		public bool ReadRecord()
+		{
+			if(Reader1==null || StateFile1.Length-StateFile1.Position<RecordSize)
+				return false;
+			Datetime=new System.DateTime(Reader1.ReadInt64());
+			SVDR=Reader1.ReadInt32();
+			for(int VarNo=1; VarNo<=13; VarNo++)
+				SetIndexed(Reader1.ReadSingle(), VarNo);
+			foreach(AlarmGroup Group in new AlarmGroup[]{IMOAlarms, HullOpenings, FireDoors})
+				for(int i=0; i<AlarmGroup.Size; i++)
+					Group.Signal[i]=Reader1.ReadBoolean();
+			return true;
+		}
 	}
 
 
