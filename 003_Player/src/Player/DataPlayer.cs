@@ -412,7 +412,7 @@ namespace Player
                 // Steps back from the first file later than the sound file (or from the end) to
                 // the last one not later than it. For example, with NMEA numbers 2000, 2100 and
                 // 2200 and sound 2150, the scan stops at index 2 and steps back to 1.
-                    CurrentNmeaNum = CurrentNmeaNum - 1;
+                CurrentNmeaNum = CurrentNmeaNum - 1;
             }
                 
                 
