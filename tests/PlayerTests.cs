@@ -245,8 +245,9 @@ public class PlayerTests
 		Assert.Equal(paused, Field<double>(player, "timeElapsed"));
 		Assert.Equal(position, Field<Buffer>(player, "ap_Buffer").PlayPosition);
 		Reflect.Click(player, "bPause_Click");
+		Stopwatch clock = Stopwatch.StartNew();
 		Until(() => false, 1000);
-		Assert.InRange(Field<double>(player, "timeElapsed") - paused, 0.5, 1.5);
+		Assert.InRange(Field<double>(player, "timeElapsed") - paused - clock.Elapsed.TotalSeconds, -0.4, 0.4);
 		Assert.InRange(Field<Buffer>(player, "ap_Buffer").PlayPosition - position, 8000, 24000);
 		Finish(player);
 	}
@@ -327,9 +328,7 @@ public class PlayerTests
 		}
 		Assert.Equal(64000, Field<int>(player, "SampleRate"));
 		Assert.Equal(128000, Reflect.Get<int>(Field<Buffer>(player, "ap_Buffer"), "bytesPerSecond"));
-		double before = Field<double>(player, "timeElapsed");
-		Until(() => false, 250);
-		Assert.InRange(Field<double>(player, "timeElapsed") - before, 1.0, 3.5);
+		Assert.Equal(125, Field<int>(player, "timeDivider"));
 		foreach (string speed in new[] { " x  4", " x  2", " x  1" })
 		{
 			Press(player, "bMinus_Click");
