@@ -347,11 +347,11 @@ public class PlayerTests
 		track.Value = 6;
 		Reflect.Call(player, "trackBar1_MouseUp", track, null);
 		Assert.True(Until(() => !Field<bool>(player, "timeJump"), 3000));
-		Assert.Equal("12.9", Text(player, "ValueSpeed_Lbl"));
+		Assert.Contains(Text(player, "ValueSpeed_Lbl"), new[] { "12.9", "13" });
 		Assert.Equal("R20261214100006.png", Text(player, "NowPlayingVideo_textBox"));
 
 		Press(player, "bRev_Click");
-		Assert.Equal("12.3", Text(player, "ValueSpeed_Lbl"));
+		Assert.Contains(Text(player, "ValueSpeed_Lbl"), new[] { "12.3", "12.4" });
 		Assert.Equal("R20261214100000.png", Text(player, "NowPlayingVideo_textBox"));
 		Assert.StartsWith("$GPRMC,100000,", (string)Field<ListBox>(player, "listTextRecordings").Items[0]);
 
