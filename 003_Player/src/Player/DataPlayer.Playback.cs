@@ -43,9 +43,6 @@ namespace Player
 			ap_Device = new Device();
 			ap_Device.SetCooperativeLevel(this, CooperativeLevel.Priority);
 
-			IMONum = MaxVessels;
-			OpeningNum = MaxVessels;
-			FireDoorNum = MaxVessels;
 			ImoOpeningFire = new Label[3, MaxVessels];
 			Panel[] panels = { IMO_panel, OpenDoorSignals.Opening_panel, FireDoorSignals.FireDoor_panel };
 			for (int group = 0; group < 3; group++)
