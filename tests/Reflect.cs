@@ -17,11 +17,6 @@ static class Reflect
     return (T)o.GetType().GetField(name, All).GetValue(o);
   }
 
-  public static void Set(object o, string name, object value)
-  {
-    o.GetType().GetField(name, All).SetValue(o, value);
-  }
-
   public static object Call(object o, string name, params object[] args)
   {
     try
