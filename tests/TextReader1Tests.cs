@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using TextReader1;
 using Xunit;
@@ -117,6 +118,19 @@ public class TextReader1Tests
     Assert.Equal(2, lines.Length);
     Assert.StartsWith("!AIVDM,244123456", lines[0]);
     Assert.StartsWith("!AIVDM,211000111", lines[1]);
+
+    // PABX: the list by its full path, its bare names in its own folder; each listed file is
+    // converted from its start, and a second press reads the list again.
+    string lists = Directory.CreateDirectory(Path.Combine(dir, "lists")).FullName;
+    File.WriteAllText(Path.Combine(lists, "p1.xml"), Pabx);
+    File.WriteAllText(Path.Combine(lists, "p2.xml"), Pabx.Replace("201", "202"));
+    File.WriteAllLines(Path.Combine(lists, "list.txt"), new[] { "p1.xml", "p2.xml" });
+    File.Delete("out.txt");
+    form = NewForm("PABX xml", Path.Combine(lists, "list.txt"));
+    Reflect.Click(form, "cmdBatch_Click");
+    Reflect.Click(form, "cmdBatch_Click");
+    string[] calls = { "2026-12-14 201 5551234 65", "2026-12-14 202 5551234 65" };
+    Assert.Equal(calls.Concat(calls), Output());
   }
 
   [Fact]
@@ -149,6 +163,9 @@ public class TextReader1Tests
     Assert.Contains(" 4o30' 0'' E ", turning);
     Assert.Contains(" 52o15' 0'' N ", turning);
     Assert.Contains("Heading=234o", turning);
+    string fraction = (string)Reflect.Call(form, "Convert2Text", "13aaVl001a1dhLhMqVe3Q2l00000,0");
+    Assert.Contains(" 23o45'30'' E ", fraction);
+    Assert.Contains(" 52o15'15'' N ", fraction);
     string unknown = (string)Reflect.Call(form, "Convert2Text", "339>K;m500<tSF0l4Q@00?vt0000,0");
     Assert.StartsWith("211000111 Moored", unknown);
     Assert.Contains("ROT=17.856", unknown);

@@ -993,9 +993,9 @@ private int DownTimer;
 					s_WE = " W ";
 				}
 
-			// Integer division again drops the fraction. Example: 1234567 / 10000 gives 123, then
-			// /60 gives 2 degrees with 3 left over as minutes.
-			d_Stat = i_TestVal / 10000;
+			// The field is in 1/10000 of a minute. Example: 1234567 / 10000.0 gives 123.4567
+			// minutes, then /60 gives 2 degrees with 3.4567 left over as minutes.
+			d_Stat = i_TestVal / 10000.0;
 
 			d_Stat = Module1.abs( d_Stat );
 
@@ -1026,9 +1026,8 @@ private int DownTimer;
 					s = s.Substring(0, 2);
 					s_Res = s_Res + "o" + s;
 
-					// d_Temp lies in [0,1), so its string starts "0." or is "0". Only the first 2
-					// characters are kept.
-					s = System.Convert.ToString( d_Temp );
+					// d_Temp is the fraction of a minute, printed as whole seconds.
+					s = System.Convert.ToString( (int)( d_Temp * 60 ) );
 					s = s.PadLeft( 2 );
 					s = s.Substring(0, 2);
 					s_Res = s_Res + "'" + s + "''" + s_WE;
@@ -1046,7 +1045,7 @@ private int DownTimer;
 					s_NS = " S ";
 				}
 
-			d_Stat = i_TestVal / 10000;
+			d_Stat = i_TestVal / 10000.0;
 
 			d_Stat = Module1.abs( d_Stat );
 
@@ -1079,7 +1078,7 @@ private int DownTimer;
 					s = s.Substring(0, 2);
 					s_Res = s_Res + "o" + s;
 
-					s = System.Convert.ToString( d_Temp );
+					s = System.Convert.ToString( (int)( d_Temp * 60 ) );
 					s = s.PadLeft( 2 );
 					s = s.Substring(0, 2);
 					s_Res = s_Res + "'" + s + "''" + s_NS;
@@ -1297,23 +1296,25 @@ int i_Result, i_Temp;
 					s_File = FileList.ReadLine();
 
 					// Look through the whole path.
-					i_Pos = s_File.IndexOf("\\");
+					i_Pos = s_File.IndexOfAny( new char[] { '\\', '/' } );
 					if( i_Pos < 0 )
 						{
 							// Only look back int the first reference. Because we know that this
 							// parameter is a path plus the file name.
-							i_Pos = infilename.LastIndexOf("\\");
+							i_Pos = infilename.LastIndexOfAny( new char[] { '\\', '/' } );
 							s_Path = infilename.Substring(0, i_Pos + 1);
 
 							s_File = s_Path + s_File;
 						}
 
-					// infilename keeps the last list entry after the batch ends.
 					this.infilename = s_File;
 
 
 					if( this.SelectMode.Text == "PABX xml" )
 						{
+							// Each listed file is converted from its start.
+							this.FilePosition = 0;
+
 							Convert();
 						}
 
@@ -1325,6 +1326,9 @@ int i_Result, i_Temp;
 
 			// Close the file.
 			FileList.Close();
+
+			// The input file is the list again.
+			this.infilename = this.txtInFile.Text;
 
 
 
