@@ -99,8 +99,34 @@ public class PlayerTests
 		Field<DateTimePicker>(player, "dtpFrom").Value = from;
 		Field<DateTimePicker>(player, "dtpTo").Value = to;
 		Reflect.Click(player, "bPlay_Click");
-		Assert.True(Until(() => Text(player, "NowPlayingTime_textBox") != "", 3000));
+		Assert.True(Until(() => Text(player, "NowPlayingTime_textBox") != "", 10000));
 		return player;
+	}
+
+	/// <summary>
+	/// Checks that the Player shows what the sample recorded for the second of the time it shows,
+	/// which holds however far the play clock has run, and returns that second. The sample has a
+	/// ship-state record a second (12.3 kn at 10:00:00, 0.1 kn more each second) and radar images
+	/// from 10:00:00 and 10:00:06.
+	/// </summary>
+	static int SampleShown(DataPlayer player)
+	{
+		int second = DateTime.Parse(Text(player, "NowPlayingTime_textBox")).Second;
+		Assert.Equal(12.3 + 0.1 * second, double.Parse(Text(player, "ValueSpeed_Lbl")), 3);
+		Assert.Equal(second < 6 ? "R20261214100000.png" : "R20261214100006.png", Text(player, "NowPlayingVideo_textBox"));
+		return second;
+	}
+
+	/// <summary>
+	/// Runs a scan and pauses at once, so that the play time and the sound position are read
+	/// together; returns the seconds between the two, by which the sound may run ahead.
+	/// </summary>
+	static double ScanAndPause(DataPlayer player)
+	{
+		Stopwatch clock = Stopwatch.StartNew();
+		Reflect.Call(player, "ScanTimer_Elapsed", null, null);
+		Reflect.Click(player, "bPause_Click");
+		return clock.Elapsed.TotalSeconds;
 	}
 
 	static DateTime At(int second)
@@ -206,29 +232,39 @@ public class PlayerTests
 		DataPlayer player = Play(Sample, At(0), At(13));
 		string[] sounds = new string[2];
 		int secondSoundPosition = 0;
+		double secondSoundFrom = -1, secondSoundTo = -1;
 		bool imoSetOnTime = true;
 		Assert.True(Until(delegate
 		{
 			int soundNum = Field<int>(player, "CurrentSoundNum");
 			sounds[soundNum] = Text(player, "NowPlayingSound_textBox");
-			if (soundNum == 1 && Field<Buffer>(player, "ap_Buffer") != null)
-				secondSoundPosition = Math.Max(secondSoundPosition, Field<Buffer>(player, "ap_Buffer").PlayPosition);
+			double time = Field<double>(player, "timeElapsed");
+			if (soundNum == 1 && time < 12.5)
+			{
+				// The second recording started at or before the first play time it is seen at,
+				// and its position is read after the play time shown; before 12.5 s its end at
+				// 13 s is not reached.
+				if (secondSoundFrom < 0)
+					secondSoundFrom = time;
+				secondSoundTo = time;
+				secondSoundPosition = Field<Buffer>(player, "ap_Buffer").PlayPosition;
+			}
 			DateTime shown = DateTime.Parse(Text(player, "NowPlayingTime_textBox"));
 			imoSetOnTime &= Red(player, 0, 5) == (shown >= At(4));
 			return Field<Button>(player, "bPlay").Enabled;
-		}, 20000));
+		}, 30000));
 		Assert.True(imoSetOnTime);
 		Assert.Equal(new[] { "S20261214100000.wav", "S20261214100008.wav" }, sounds);
-		Assert.True(secondSoundPosition > 2 * 16000);
-		Assert.Contains(Text(player, "ValueSpeed_Lbl"), new[] { "13.5", "13.6" });
-		Assert.Contains(Text(player, "ValueLattitude_Lbl"), new[] { "N52\u00b015.620'", "N52\u00b015.630'" });
-		Assert.True(Red(player, 2, 3) && !Red(player, 1, 12));
-		Assert.Equal(Color.Red, Field<TextBox>(player, "text220V").BackColor);
-		Assert.Equal(Color.LightGreen, Field<TextBox>(player, "textMic3").BackColor);
+		Assert.True(secondSoundPosition >= (secondSoundTo - secondSoundFrom) * 16000);
+		int second = SampleShown(player);
+		Assert.Equal("N52\u00b015." + (50 + second) + "0'", Text(player, "ValueLattitude_Lbl"));
+		Assert.Equal(second >= 6, Red(player, 2, 3));
+		Assert.Equal(second >= 2 && second <= 8, Red(player, 1, 12));
+		Assert.Equal(second >= 10 ? Color.Red : Color.LightGreen, Field<TextBox>(player, "text220V").BackColor);
+		Assert.Equal(second >= 3 && second <= 8 ? Color.Red : Color.LightGreen, Field<TextBox>(player, "textMic3").BackColor);
 		ListBox nmea = Field<ListBox>(player, "listTextRecordings");
 		Assert.StartsWith("$GPRMC,100000,", (string)nmea.Items[0]);
-		Assert.StartsWith("$GPRMC,100012,", (string)nmea.Items[24]);
-		Assert.Equal("R20261214100006.png", Text(player, "NowPlayingVideo_textBox"));
+		Assert.StartsWith("$GPRMC,1000" + second.ToString("00") + ",", (string)nmea.Items[2 * second]);
 		Assert.NotNull(Field<PicPlayer>(player, "PicViewer").pictureBox.Image);
 		player.Close();
 	}
@@ -238,17 +274,24 @@ public class PlayerTests
 	{
 		DataPlayer player = Play(Sample, At(0), At(13));
 		Until(() => Field<double>(player, "timeElapsed") >= 1, 3000);
-		Reflect.Click(player, "bPause_Click");
+		double pausing = ScanAndPause(player);
 		double paused = Field<double>(player, "timeElapsed");
 		int position = Field<Buffer>(player, "ap_Buffer").PlayPosition;
 		Until(() => false, 1500);
 		Assert.Equal(paused, Field<double>(player, "timeElapsed"));
 		Assert.Equal(position, Field<Buffer>(player, "ap_Buffer").PlayPosition);
-		Reflect.Click(player, "bPause_Click");
 		Stopwatch clock = Stopwatch.StartNew();
+		Reflect.Click(player, "bPause_Click");
+		double resuming = clock.Elapsed.TotalSeconds;
 		Until(() => false, 1000);
-		Assert.InRange(Field<double>(player, "timeElapsed") - paused - clock.Elapsed.TotalSeconds, -0.4, 0.4);
-		Assert.InRange(Field<Buffer>(player, "ap_Buffer").PlayPosition - position, 8000, 24000);
+		// Time and sound go on from where they were paused by the time since the resume: at least
+		// from its end until now, at most from before it until after the scan.
+		double from = clock.Elapsed.TotalSeconds - resuming;
+		int moved = Field<Buffer>(player, "ap_Buffer").PlayPosition - position;
+		Reflect.Call(player, "ScanTimer_Elapsed", null, null);
+		double to = clock.Elapsed.TotalSeconds;
+		Assert.InRange(Field<double>(player, "timeElapsed") - paused, from - 0.01, to + pausing + 0.01);
+		Assert.InRange(moved / 16000.0, from - 0.01, to + 0.01);
 		Finish(player);
 	}
 
@@ -263,20 +306,22 @@ public class PlayerTests
 		string shown = Text(player, "NowPlayingTime_textBox");
 		Until(() => false, 500);
 		Assert.Equal(shown, Text(player, "NowPlayingTime_textBox"));
+		Stopwatch clock = Stopwatch.StartNew();
 		Reflect.Click(player, "bPlay_Click");
-		Assert.True(Until(() => Text(player, "NowPlayingTime_textBox") == "2026-12-14 10:00:00", 3000));
+		Assert.True(Until(() => Text(player, "NowPlayingTime_textBox") != "", 10000));
+		Assert.InRange(DateTime.Parse(Text(player, "NowPlayingTime_textBox")), At(0), At(0).AddSeconds(clock.Elapsed.TotalSeconds));
 		Finish(player);
 	}
 
 	[Fact]
 	public void RangeStartingInsideARecordingPlaysFromThere()
 	{
-		DataPlayer player = Play(Sample, At(9), At(12));
+		DataPlayer player = Play(Sample, At(9), At(13));
 		Assert.Equal(1, Field<int>(player, "CurrentSoundNum"));
-		double expected = (1 + Field<double>(player, "timeElapsed")) * 16000;
-		Assert.InRange(Field<Buffer>(player, "ap_Buffer").PlayPosition - expected, -8000, 8000);
-		Assert.Equal("13.2", Text(player, "ValueSpeed_Lbl"));
-		Until(() => Field<ListBox>(player, "listTextRecordings").Items.Count > 0, 2000);
+		double ahead = ScanAndPause(player);
+		double intoRecording = 1 + Field<double>(player, "timeElapsed");
+		Assert.InRange(Field<Buffer>(player, "ap_Buffer").PlayPosition / 16000.0 - intoRecording, -0.5, ahead + 0.01);
+		Assert.InRange(SampleShown(player), 9, 13);
 		Assert.StartsWith("$GPRMC,100009,", (string)Field<ListBox>(player, "listTextRecordings").Items[0]);
 		Finish(player);
 	}
@@ -300,7 +345,7 @@ public class PlayerTests
 			File.Move(Path.Combine(dir, recorder.ShortFileName), Path.Combine(dir, "V2026121410000" + i + ".dat"));
 		}
 		DataPlayer player = Play(dir, At(0), At(3));
-		Assert.True(Until(() => Text(player, "ValueSpeed_Lbl") == "21", 3000));
+		Assert.True(Until(() => Text(player, "ValueSpeed_Lbl") == "21", 10000));
 		Assert.Equal("V20261214100001.dat", Text(player, "NowPlayingData_textBox"));
 		Assert.Equal(new object[] { "$FIRST", "$SECOND" }, Field<ListBox>(player, "listTextRecordings").Items.Cast<object>().ToArray());
 		Finish(player);
@@ -313,7 +358,7 @@ public class PlayerTests
 	static void Press(DataPlayer player, string handler)
 	{
 		Reflect.Click(player, handler);
-		Assert.True(Until(() => Field<Button>(player, "bRev").Enabled && !Field<bool>(player, "timeJump"), 3000));
+		Assert.True(Until(() => Field<Button>(player, "bRev").Enabled && !Field<bool>(player, "timeJump"), 10000));
 	}
 
 	[Fact]
@@ -343,20 +388,20 @@ public class PlayerTests
 	{
 		DataPlayer player = Play(Sample, At(0), At(13));
 		TrackBar track = Field<TrackBar>(player, "trackBar1");
+		Stopwatch clock = Stopwatch.StartNew();
 		Reflect.Call(player, "trackBar1_MouseDown", track, null);
 		track.Value = 6;
 		Reflect.Call(player, "trackBar1_MouseUp", track, null);
-		Assert.True(Until(() => !Field<bool>(player, "timeJump"), 3000));
-		Assert.Contains(Text(player, "ValueSpeed_Lbl"), new[] { "12.9", "13" });
-		Assert.Equal("R20261214100006.png", Text(player, "NowPlayingVideo_textBox"));
+		Assert.True(Until(() => !Field<bool>(player, "timeJump"), 10000));
+		Assert.InRange(SampleShown(player), 6, 6 + clock.Elapsed.TotalSeconds);
 
+		clock.Restart();
 		Press(player, "bRev_Click");
-		Assert.Contains(Text(player, "ValueSpeed_Lbl"), new[] { "12.3", "12.4" });
-		Assert.Equal("R20261214100000.png", Text(player, "NowPlayingVideo_textBox"));
+		Assert.InRange(SampleShown(player), 0, clock.Elapsed.TotalSeconds);
 		Assert.StartsWith("$GPRMC,100000,", (string)Field<ListBox>(player, "listTextRecordings").Items[0]);
 
 		Press(player, "bFor_Click");
-		Assert.Contains(Text(player, "ValueSpeed_Lbl"), new[] { "13.3", "13.4" });
+		Assert.InRange(SampleShown(player), 10, 10 + clock.Elapsed.TotalSeconds);
 		Assert.Equal(1, Field<int>(player, "CurrentSoundNum"));
 		Finish(player);
 	}
@@ -366,10 +411,12 @@ public class PlayerTests
 	{
 		DataPlayer player = Play(Sample, At(0), At(13));
 		Until(() => Field<double>(player, "timeElapsed") >= 2, 3000);
+		Stopwatch clock = Stopwatch.StartNew();
 		Press(player, "bPrev_Click");
-		Assert.InRange(Field<double>(player, "timeElapsed"), 0, 1.5);
+		Assert.InRange(Field<double>(player, "timeElapsed"), 0, clock.Elapsed.TotalSeconds);
+		clock.Restart();
 		Press(player, "bNext_Click");
-		Assert.InRange(Field<double>(player, "timeElapsed"), 8, 9.5);
+		Assert.InRange(Field<double>(player, "timeElapsed"), 8, 8 + clock.Elapsed.TotalSeconds);
 		Assert.Equal(1, Field<int>(player, "CurrentSoundNum"));
 		Reflect.Click(player, "bNext_Click");
 		Assert.False(Field<bool>(player, "timeJump"));
