@@ -166,6 +166,8 @@ public class TextReader1Tests
     string fraction = (string)Reflect.Call(form, "Convert2Text", "13aaVl001a1dhLhMqVe3Q2l00000,0");
     Assert.Contains(" 23o45'30'' E ", fraction);
     Assert.Contains(" 52o15'15'' N ", fraction);
+    string inexact = (string)Reflect.Call(form, "Convert2Text", "13aaVl001a1dhLhEfP<3Q2l00000,0");
+    Assert.Contains(" 37o58'12'' N ", inexact);
     string unknown = (string)Reflect.Call(form, "Convert2Text", "339>K;m500<tSF0l4Q@00?vt0000,0");
     Assert.StartsWith("211000111 Moored", unknown);
     Assert.Contains("ROT=17.856", unknown);

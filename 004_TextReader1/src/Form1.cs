@@ -1026,8 +1026,9 @@ private int DownTimer;
 					s = s.Substring(0, 2);
 					s_Res = s_Res + "o" + s;
 
-					// d_Temp is the fraction of a minute, printed as whole seconds.
-					s = System.Convert.ToString( (int)( d_Temp * 60 ) );
+					// The seconds come from the field itself: its last four digits are the fraction of a
+					// minute, printed as whole seconds.
+					s = System.Convert.ToString( Math.Abs( i_TestVal ) % 10000 * 60 / 10000 );
 					s = s.PadLeft( 2 );
 					s = s.Substring(0, 2);
 					s_Res = s_Res + "'" + s + "''" + s_WE;
@@ -1078,7 +1079,7 @@ private int DownTimer;
 					s = s.Substring(0, 2);
 					s_Res = s_Res + "o" + s;
 
-					s = System.Convert.ToString( (int)( d_Temp * 60 ) );
+					s = System.Convert.ToString( Math.Abs( i_TestVal ) % 10000 * 60 / 10000 );
 					s = s.PadLeft( 2 );
 					s = s.Substring(0, 2);
 					s_Res = s_Res + "'" + s + "''" + s_NS;
