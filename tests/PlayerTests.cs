@@ -173,6 +173,11 @@ public class PlayerTests
 		Assert.True(player.FireDoors.Signal[255]);
 		Assert.False(player.ReadRecord());
 		player.CloseFile();
+
+		// A new pair of files closes the last one.
+		string first = dir + "a" + recorder.ShortFileName;
+		recorder.CreateFiles(dir + "c", dir + "d");
+		new FileStream(first, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
 	}
 
 	[Fact]
@@ -213,6 +218,8 @@ public class PlayerTests
 		Assert.Equal(10, Module.HexToByte("A"));
 		Assert.Equal(0, Module.HexToByte("zz"));
 		Assert.Equal(0, Module.HexToByte("123"));
+		Assert.Equal(0x1234, Module.HexToInt("1234"));
+		Assert.Equal(0x12345, Module.HexToInt("0x12345"));
 	}
 
 	[Fact]

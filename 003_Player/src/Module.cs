@@ -58,8 +58,8 @@ internal partial class Module
 					Chunk=value.Substring(Pos,2);
 				else
 					Chunk=value.Substring(Pos,1);
+				Factor=Chunk.Length==2?256:16;
 				Result=HexToByte(Chunk)+Factor*Result;
-				Factor=Factor*16;
 			}
 			return Result;
 		}
@@ -70,8 +70,8 @@ internal partial class Module
 				Chunk=value.Substring(Pos,2);
 			else
 				Chunk=value.Substring(Pos,1);
+			Factor=Chunk.Length==2?256:16;
 			Result=ParseByte(Chunk)+Factor*Result;
-			Factor=Factor*16;
 		}
 		return Result;
 	}

@@ -68,6 +68,8 @@ namespace PrivoTec
 			ShortFileName=FixedPrefix+DateTimeStr+Suffix;
 
         
+			if(Writer1!=null)
+				Writer1.Close();
 			StateFile1=new System.IO.FileStream(Name1, System.IO.FileMode.Create);
 			Writer1=new BinaryWriter(StateFile1);
 
@@ -75,6 +77,8 @@ namespace PrivoTec
 			// keeps whatever it held before.
 			if(SaveMode==0)
 			{
+				if(Writer2!=null)
+					Writer2.Close();
 				StateFile2=new System.IO.FileStream(Name2, System.IO.FileMode.Create);
 				Writer2=new BinaryWriter(StateFile2);
 			}
