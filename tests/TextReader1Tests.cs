@@ -74,6 +74,11 @@ public class TextReader1Tests
     Assert.Equal("!AIVDM,", lines[2]);
     Assert.Equal("4", Reflect.Get<TextBox>(form, "txtInLines").Text);
     Assert.Equal("3", Reflect.Get<TextBox>(form, "txtOutLines").Text);
+
+    // A message whose second fragment is missing does not hold back the next one.
+    File.WriteAllLines("in.txt", new[] { Ais2a, Ais1 });
+    Reflect.Click(form, "cmdConvert_Click");
+    Assert.StartsWith("!AIVDM,244123456", Output().Last());
   }
 
   [Fact]

@@ -64,6 +64,12 @@ private int DownTimer;
 
 			s_Data = null;
 
+			// The interval is read before the file is opened, so a value that is not a number
+			// leaves the saved settings as they were.
+			this.TimerInterval = System.Convert.ToInt32( this.txtTimerInterval.Text );
+
+			this.TimerInterval *= 60;
+
 			// Lines are written in a fixed order: input, output, AutoStart, RunOnce, interval,
 			// mode. Readers of the file depend on this order.
 			setupfile = new StreamWriter("TextReader.ini");
@@ -121,10 +127,6 @@ private int DownTimer;
 			setupfile.WriteLine( s_Data );
 
 			// Timer Interval
-			this.TimerInterval = System.Convert.ToInt32( this.txtTimerInterval.Text );
-
-			this.TimerInterval *= 60;
-
 			s_Data = System.Convert.ToString( this.TimerInterval );
 
 			setupfile.WriteLine( s_Data );
@@ -555,6 +557,8 @@ private int DownTimer;
 
 			b_Found = false;
 
+			try
+			{
 			while (!textfile.EndOfStream)
 				{
 					s_Data = textfile.ReadLine();
@@ -604,7 +608,13 @@ private int DownTimer;
 
 								// b_Found means a multi-fragment message is half assembled in
 								// s_Data2. A later fragment that fails the id/part check is
-								// dropped, and b_Found stays set.
+								// dropped, and b_Found stays set until a first fragment starts a
+								// new message, which drops the unfinished one.
+								if( i_Start2 == 1 )
+									{
+										b_Found = false;
+									}
+
 								if( b_Found )
 									{
 
@@ -693,14 +703,15 @@ private int DownTimer;
 										}
 						}
 				}
-
-
-
+			}
+			finally
+			{
 			// Close the file.
 			textfile.Close();
 
 			// Close the destination file.
 			Newfile.Close();
+			}
 
 
 			// Save the current file position.
@@ -877,6 +888,8 @@ private int DownTimer;
 			// Nav Status
 			i_TestVal = bf2int(  Bits, 38, 4 );
 
+			s = "";
+
 			if( i_TestVal == 0 )
 				{
 					s = "under way";
@@ -930,8 +943,7 @@ private int DownTimer;
 					s = "";
 				}
 
-			// s keeps its previous text, the MMSI, when the status is 12, 13 or 14, because none
-			// of the if blocks set it.
+			// The status is blank when it is 12, 13 or 14, which none of the if blocks set.
 			s = s.PadRight( 18 );
 			s_Res = s_Res + s;
 
@@ -1232,8 +1244,8 @@ int i_Result, i_Temp;
 						{
 							this.DownTimer = this.TimerInterval;
 
-							// Do the conversion.
-							Convert();
+							// Do the conversion, in the selected mode.
+							cmdConvert_Click( sender, e );
 						}
 
 				}
@@ -1292,6 +1304,8 @@ int i_Result, i_Temp;
 			// Get the input file.
 			FileList = new StreamReader(infilename);
 
+			try
+			{
 			while (!FileList.EndOfStream)
 				{
 					s_File = FileList.ReadLine();
@@ -1324,12 +1338,15 @@ int i_Result, i_Temp;
 							ConvertAIS();
 						}
 				}
-
+			}
+			finally
+			{
 			// Close the file.
 			FileList.Close();
 
 			// The input file is the list again.
 			this.infilename = this.txtInFile.Text;
+			}
 
 
 
