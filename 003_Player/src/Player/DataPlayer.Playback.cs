@@ -43,12 +43,12 @@ namespace Player
 			ap_Device = new Device();
 			ap_Device.SetCooperativeLevel(this, CooperativeLevel.Priority);
 
-			ImoOpeningFire = new Label[3, MaxVessels];
+			ImoOpeningFire = new Label[3, MaxSignals];
 			Panel[] panels = { IMO_panel, OpenDoorSignals.Opening_panel, FireDoorSignals.FireDoor_panel };
 			for (int group = 0; group < 3; group++)
 			{
 				panels[group].SuspendLayout();
-				for (int i = 0; i < MaxVessels; i++)
+				for (int i = 0; i < MaxSignals; i++)
 				{
 					Label signal = new Label();
 					signal.Font = new Font("Microsoft Sans Serif", 6.75F);
@@ -298,7 +298,7 @@ namespace Player
 
 			AlarmGroup[] groups = { Ship.IMOAlarms, Ship.HullOpenings, Ship.FireDoors };
 			for (int group = 0; group < groups.Length; group++)
-				for (int i = 0; i < MaxVessels; i++)
+				for (int i = 0; i < MaxSignals; i++)
 				{
 					Color color = groups[group].Signal[i] ? Color.Red : SystemColors.Control;
 					if (ImoOpeningFire[group, i].BackColor != color)

@@ -27,10 +27,10 @@ namespace Player
 		/// </summary>
 		private const int FMT_DATA_SIZE = 36;
 		/// <summary>
-		/// Upper bound of the vessel index used when clearing door, hull-opening and alarm state at
+		/// Upper bound of the signal index used when clearing door, hull-opening and alarm state at
 		/// the start of play. Indices 0 to 255 are cleared.
 		/// </summary>
-		private const int MaxVessels = 256;
+		private const int MaxSignals = 256;
 
 		private file_Mode fileMode;
 
@@ -310,7 +310,7 @@ namespace Player
             doNotUpdateTrackbar = false; 
             //Clear all Doors & Hull Openings at start of play
             int i = 0; 
-            // do-while runs at least once and covers vessel indices 0 to MaxVessels - 1, so no
+            // do-while runs at least once and covers signal indices 0 to MaxSignals - 1, so no
             // signal from a previous run is still shown.
             do
             {
@@ -318,7 +318,7 @@ namespace Player
                 Ship.clearHullOpenings(i);
                 Ship.clearIMOAlarm(i);
                 i++;
-            }while(i<MaxVessels);
+            }while(i<MaxSignals);
             
             timeElapsed = 0;
             timeElapsedOffset = 0;
