@@ -108,8 +108,8 @@ internal partial class Module
 			Hemisphere="N";
 
 		value=Math.Abs(value);
-		int TotalMinutes=(int)Math.Floor((double)value);
-		int Thousandths=(int)Math.Round((double)((value-TotalMinutes)*1000f),0);
+		int TotalMinutes=(int)Math.Floor(value);
+		int Thousandths=(int)Math.Round((value-TotalMinutes)*1000f,0);
 		int Degrees=TotalMinutes/60;
 		int Minutes=TotalMinutes%60;
 		return Hemisphere+PadNumber(Degrees,2)+"°"+PadNumber(Minutes,2)+"."+PadNumber(Thousandths,3)+"'";
@@ -127,8 +127,8 @@ internal partial class Module
 			Hemisphere="W";
 
 		value=Math.Abs(value);
-		int TotalMinutes=(int)Math.Floor((double)value);
-		int Thousandths=(int)Math.Round((double)((value-TotalMinutes)*1000f),0);
+		int TotalMinutes=(int)Math.Floor(value);
+		int Thousandths=(int)Math.Round((value-TotalMinutes)*1000f,0);
 		int Degrees=TotalMinutes/60;
 		int Minutes=TotalMinutes%60;
 		return Hemisphere+PadNumber(Degrees,3)+"°"+PadNumber(Minutes,2)+"."+PadNumber(Thousandths,3)+"'";

@@ -293,18 +293,14 @@ namespace Player
 
             String file;
 
-            DateTime date1 = new DateTime();
-            date1 = new DateTime(0);
             // Tick 0 is earlier than any recorded time, so the first ship-state record read is
             // always treated as newer.
-            Ship.Datetime = date1;
+            Ship.Datetime = new DateTime(0);
             timeJump = false;
 
-            DateTime dt3 = dtpFrom.Value; ;
-            initialDateTime = dt3;
+            initialDateTime = dtpFrom.Value;
 
-            DateTime dt4 = dtpTo.Value; ;
-            finalDateTime = dt4;
+            finalDateTime = dtpTo.Value;
 
             currentDateTime = initialDateTime;
             doNotUpdateTrackbar = false; 
@@ -461,7 +457,7 @@ namespace Player
             }
             else
             {
-                dwPause = (uint)Module.GetTickCount();
+                dwPause = Module.GetTickCount();
                 paused = true;
                 ScanTimer.Enabled = false;
                 if (StreamInUse == 1)
@@ -885,7 +881,7 @@ namespace Player
                 // place in the file.
                 ap_Buffer.GetCurrentPosition(out currentPos, out writePos);
 
-                dwPause = (uint)Module.GetTickCount();
+                dwPause = Module.GetTickCount();
                 SampleRate = SampleRate << 1;
                 timeDivider = timeDivider / 2;
                 dwStart = Module.GetTickCount();
@@ -939,7 +935,7 @@ namespace Player
                 int currentPos;
                 ap_Buffer.GetCurrentPosition(out currentPos, out writePos);
 
-                dwPause = (uint)Module.GetTickCount();
+                dwPause = Module.GetTickCount();
                 SampleRate = SampleRate >> 1;
                 timeDivider = timeDivider << 1;
                 dwStart = Module.GetTickCount();

@@ -176,7 +176,7 @@ namespace Player
                 {
                     int y1,x1;
                     y1 = Size.Height - 82;
-                    x1 = (int)( ( float )xovery * ( float )y1 );
+                    x1 = (int)( xovery * y1 );
                     pictureBox.Size = new Size( x1, y1 );
                     pictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
                     // Setting Size here raises Resize once more; the second pass computes the same
@@ -190,7 +190,7 @@ namespace Player
             {
                 int y2,x2;
                 y2 = Size.Height - 82;
-                x2 = (int)( ( float )xovery * ( float )y2 );
+                x2 = (int)( xovery * y2 );
                 pictureBox.Size = new Size( x2, y2 );
                 pictureBox.SizeMode = PictureBoxSizeMode.StretchImage;
                 Size = new Size( x2 + 8, y2 + 82 );

@@ -1,5 +1,3 @@
-using PrivoTec;
-
 namespace PrivoTec
 {
     /// <summary>
